@@ -34,7 +34,7 @@ namespace Evrerel.Core.Models
         /// </summary>
         [Required]
         [StringLength(40)]
-        [Display(Name = "部门ID")]
+        [Display(Name = "公司ID")]
         public string CompanyId { set; get; }
         /// <summary>
         /// 公司实体

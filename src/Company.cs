@@ -1,0 +1,11 @@
+namespace Evrerel.Core.Models
+{
+    using Evrerel.Core;
+
+    /// <summary>
+    /// 公司
+    /// </summary>
+    public class Company : BaseTable
+    {
+    }
+}
