@@ -19,10 +19,11 @@ namespace Evrerel.Core.Models
         public string UserId { get; set; }
 
         /// <summary>
-        /// Linked user, resolved through UserId. JsonIgnore keeps this navigation out of serialized
-        /// output, so JSON carries only the UserId string and never the user object itself.
+        /// Linked user, resolved through UserId. JsonIgnore (Newtonsoft.Json and System.Text.Json) keeps this
+        /// navigation out of serialized output, so JSON carries only the UserId string and never the user object itself.
         /// </summary>
         [JsonIgnore]
+        [System.Text.Json.Serialization.JsonIgnore]
         [ForeignKey("UserId")]
         public virtual SystemUser User { get; set; }        
 
@@ -38,6 +39,7 @@ namespace Evrerel.Core.Models
         /// 部门信息
         /// </summary>
         [JsonIgnore]
+        [System.Text.Json.Serialization.JsonIgnore]
         public virtual Department Department { get; set; }
         /// <summary>
         /// 职位名称

@@ -37,20 +37,23 @@ namespace Evrerel.Core.Tests
         }
 
         [Fact]
-        public void DepartmentUser_NewtonsoftJson_OmitsNavigations()
+        public void DepartmentUser_NewtonsoftAndSystemTextJson_OmitNavigations()
         {
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new DepartmentUser
+            var departmentUser = new DepartmentUser
             {
                 UserId = "u1",
                 User = User,
                 DepartmentId = "d1",
                 Department = new Department { Id = "d1" }
-            });
+            };
 
-            Assert.Contains("\"UserId\":\"u1\"", json);
-            Assert.Contains("\"DepartmentId\":\"d1\"", json);
-            Assert.DoesNotContain("\"User\":", json);
-            Assert.DoesNotContain("\"Department\":", json);
+            foreach (var json in new[] { Newtonsoft.Json.JsonConvert.SerializeObject(departmentUser), System.Text.Json.JsonSerializer.Serialize(departmentUser) })
+            {
+                Assert.Contains("\"UserId\":\"u1\"", json);
+                Assert.Contains("\"DepartmentId\":\"d1\"", json);
+                Assert.DoesNotContain("\"User\":", json);
+                Assert.DoesNotContain("\"Department\":", json);
+            }
         }
     }
 }
