@@ -19,8 +19,8 @@ namespace Evrerel.Core.Models
         public string UserId { get; set; }
 
         /// <summary>
-        /// Linked user, resolved through UserId. JsonIgnore (Newtonsoft.Json and System.Text.Json) keeps this
-        /// navigation out of serialized output, so JSON carries only the UserId string and never the user object itself.
+        /// Linked user, resolved through UserId. JsonIgnore keeps this navigation out of serialized
+        /// output, so JSON carries only the UserId string and never the user object itself.
         /// </summary>
         [JsonIgnore]
         [System.Text.Json.Serialization.JsonIgnore]
